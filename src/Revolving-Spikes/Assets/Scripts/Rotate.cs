@@ -1,0 +1,20 @@
+using UnityEngine;
+
+public class Rotate : MonoBehaviour
+{
+    float angle = 0;
+
+    void Start()
+    {
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+        if (Input.GetButtonDown("Horizontal"))
+        {
+            Debug.Log("Button down");
+            transform.RotateAround(Vector3.zero, new Vector3(0, 1, 0), 10);
+        }
+    }
+}
