@@ -15,6 +15,7 @@ public class SerializeField : Attribute
 public record struct Vector3(float x, float y, float z)
 {
     public static Vector3 zero => new();
+    public static Vector3 up => new(0, 1, 0);
     public Vector3 normalized => this * (1 / (float)Math.Sqrt(Dot(this, this)));
     public static Vector3 operator +(Vector3 a, Vector3 b) => new(a.x + b.x, a.y + b.y, a.z + b.z);
     public static Vector3 operator -(Vector3 a, Vector3 b) => new(a.x - b.x, a.y - b.y, a.z - b.z);

@@ -14,7 +14,7 @@ public class Rotate : MonoBehaviour
         if (Input.GetButtonDown("Horizontal"))
         {
             Debug.Log("Button down");
-            transform.RotateAround(Vector3.zero, new Vector3(0, 1, 0), 10);
+            transform.RotateAround(Vector3.zero, Vector3.up, 10);
         }
     }
 }
